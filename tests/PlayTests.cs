@@ -50,20 +50,19 @@ public class PlayTests {
 
 	[Fact]
 	public void LevelButtonSavesItsAreaAndLoadsGame () {
-		play menu = Scenes.Menu ("levelCity=4", "levelForest=1");
-		menu.level7 ();
-		Assert.Equal ("levelCity=4 levelDesert=2 levelForest=1", string.Join (" ", Scenes.Prefs ().Split (' ').Take (3)));
-		Assert.Equal ("Game", Application.loadedLevelName);
-		Assert.True (menu.loadingCanvas.enabled);
-		Assert.True (menu.button.isPlaying);
+		for (int i = 1; i <= 15; i++) {
+			play menu = Scenes.Menu ();
+			Scenes.Send (menu, "level" + i);
+			object[] levels = { 0, 0, 0 };
+			levels [(i - 1) / 5] = (i - 1) % 5 + 1;
+			Assert.StartsWith (string.Format ("levelCity={0} levelDesert={1} levelForest={2} ", levels), Scenes.Prefs ());
+			Assert.Equal ("Game", Application.loadedLevelName);
+			Assert.True (menu.loadingCanvas.enabled);
+			Assert.True (menu.button.isPlaying);
+		}
 		play quiet = Scenes.Menu ("SoundOnOff=1");
 		quiet.level7 ();
 		Assert.False (quiet.button.isPlaying);
-		string[] areas = { "levelCity", "levelDesert", "levelForest" };
-		for (int i = 1; i <= 15; i++) {
-			Scenes.Send (Scenes.Menu (), "level" + i);
-			Assert.Equal ((i - 1) % 5 + 1, PlayerPrefs.GetInt (areas [(i - 1) / 5]));
-		}
 	}
 
 	[Fact]
