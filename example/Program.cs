@@ -28,7 +28,7 @@ public static class Scenes {
 			else if (field.FieldType == typeof (GameObject[]))
 				field.SetValue (menu, Enumerable.Range (2, 4).Select (level => new GameObject (field.Name + level)).ToArray ());
 		}
-		foreach (GameObject levelButton in menu.Citylevelbtn.Concat (menu.Desertlevelbtn).Concat (menu.Forestlevelbtn))
+		foreach (GameObject levelButton in LevelButtons (menu))
 			levelButton.AddComponent<Button> ().interactable = false;
 		menu.button = new GameObject ("button").AddComponent<AudioSource> ();
 		menu.loadingCanvas = new GameObject ("loadingCanvas").AddComponent<Canvas> ();
@@ -52,6 +52,11 @@ public static class Scenes {
 		Send (arrow, "Start");
 		Send (arrow, "Update");
 		return arrow;
+	}
+
+	/// <summary>The level buttons of City, Desert and Forest, in that order.</summary>
+	public static GameObject[] LevelButtons (play menu) {
+		return menu.Citylevelbtn.Concat (menu.Desertlevelbtn).Concat (menu.Forestlevelbtn).ToArray ();
 	}
 
 	/// <summary>Calls a script's method by name, as the engine sends Start, Update and clicks.</summary>
@@ -94,8 +99,7 @@ public static class Program {
 
 	static void Print (play menu) {
 		Console.WriteLine ("  active: " + Scenes.Active (menu));
-		Console.WriteLine ("  level buttons open: " + string.Join (" ", menu.Citylevelbtn.Concat (menu.Desertlevelbtn).Concat (menu.Forestlevelbtn)
-			.Where (b => b.GetComponent<Button> ().interactable).Select (b => b.name)));
+		Console.WriteLine ("  level buttons open: " + string.Join (" ", Scenes.LevelButtons (menu).Where (b => b.GetComponent<Button> ().interactable).Select (b => b.name)));
 		Console.WriteLine ("  loading canvas " + (menu.loadingCanvas.enabled ? "on" : "off") + ", click sound " + (menu.button.isPlaying ? "played" : "not played"));
 		Console.WriteLine ("  " + Scenes.Prefs ());
 	}
