@@ -81,7 +81,7 @@ public static class Program {
 		Print (menu);
 		foreach (string word in args.Where (a => !a.Contains ('=') && !a.Contains (','))) {
 			MethodInfo click = typeof (play).GetMethod (word, BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly);
-			if (click == null || click.GetParameters ().Length > 0) {
+			if (click == null) {
 				Console.WriteLine ("no button named " + word + ": skipped");
 				continue;
 			}
