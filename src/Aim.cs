@@ -13,7 +13,6 @@ public class Aim : MonoBehaviour {
 		if (GameObject.FindGameObjectsWithTag ("Cubes") != null) {
 			GameObject[] gos;
 			gos = GameObject.FindGameObjectsWithTag ("Cubes");
-			GameObject closest;
 			float distance = Mathf.Infinity;
 			Vector3 position = transform.position;
 			// Each nearer cube re-aims the arrow, so it ends facing the closest one.
@@ -21,7 +20,6 @@ public class Aim : MonoBehaviour {
 				Vector3 diff = go.transform.position - position;
 				float curDistance = diff.sqrMagnitude;
 				if (curDistance < distance) {
-					closest = go;
 					distance = curDistance;
 					this.transform.LookAt (go.transform);
 				}
